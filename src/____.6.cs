@@ -43,7 +43,7 @@ public class 连续发射 : MonoBehaviour
                     gameObject.GetComponent<Animator>().enabled = true;
                     gameObject.GetComponent<Animator>().SetInteger("子弹",0);
                     gameObject.GetComponent<Animator>().Play(0);
-                    // Nothing here stops firing when 剩余子弹 reaches zero.
+                    // 子弹限制 turns this script off once 剩余子弹 reaches zero.
                     gameObject.GetComponent<子弹限制>().剩余子弹 -= 1;
                 }
                

@@ -39,7 +39,7 @@ public class 打开ui和跳转场景 : MonoBehaviour
             百分比.text = (operation.progress * 100).ToString() + "%";
 
             //判断是否已经下载完成
-            if (operation.progress >= 0.9)
+            if (operation.progress >= 0.9f)
             {
                 //设置进度为1
                 进度条.value = 1;
