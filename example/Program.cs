@@ -22,8 +22,8 @@ static class Program
         hp.ui[1].SetActive(false);
         hp.f = player;
         drown.氧气 = Child("氧气").AddComponent<Slider>();
-        drown.氧气.maxValue = 1000;
-        drown.氧气.value = 1000;
+        drown.氧气.maxValue = 20;
+        drown.氧气.value = 20;
         drown.玩家滤镜 = player.AddComponent<PostProcessLayer>();
         drown.时间 = 1;
         return player;

@@ -24,15 +24,16 @@ public class 玩家溺死 : MonoBehaviour
         if (呼吸 == false)
         {
             玩家滤镜.enabled = true;
-            // A new Invoke is queued every frame, so the oxygen rate depends on frame rate; with
-            // 时间 = 1 at 60 fps, about 60 are taken off per second after a 1 s delay.
-            Invoke("氧气减一", 时间);
+            // One Invoke at a time, so one is taken off every 时间 seconds whatever the frame rate.
+            if (!IsInvoking("氧气减一"))
+                Invoke("氧气减一", 时间);
         }
         
         if (呼吸)
         {
             玩家滤镜.enabled = false;
-            Invoke("氧气加一", 时间);
+            if (!IsInvoking("氧气加一"))
+                Invoke("氧气加一", 时间);
         }
         
     }

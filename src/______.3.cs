@@ -29,7 +29,7 @@ public class 控制 : MonoBehaviour
         //笔记：（注意：轴motion会自动跳回零）
 
         //X motion
-        后坐力向量.x = Mathf.Clamp(后坐力向量.x + Random.Range(-1, 1) * 后坐力增加力.x, -最大后坐力.x, 最大后坐力.x);
+        后坐力向量.x = Mathf.Clamp(后坐力向量.x + Random.Range(-1f, 1f) * 后坐力增加力.x, -最大后坐力.x, 最大后坐力.x);
 
         //Y motion
         后坐力向量.y = Mathf.Clamp(后坐力向量.y + 后坐力增加力.y, 0, 最大后坐力.y);

@@ -20,8 +20,8 @@ public class 碰撞和适配位置 : MonoBehaviour
     }
     private void OnCollisionStay(Collision collisionInfo)
     {
-        // Any collider without 可穿衣服 makes this throw.
-        if (collisionInfo.gameObject.GetComponent<可穿衣服>().类型 == 类型)
+        // A collider without 可穿衣服, such as the floor, is passed over.
+        if (collisionInfo.gameObject.GetComponent<可穿衣服>() != null && collisionInfo.gameObject.GetComponent<可穿衣服>().类型 == 类型)
         {
             gameObject.transform.parent = collisionInfo.gameObject.GetComponent<可穿衣服>().gameObject.GetComponent<身体>().部位.transform.parent;
             gameObject.transform.position = collisionInfo.gameObject.GetComponent<可穿衣服>().gameObject.transform.position;

@@ -48,15 +48,15 @@ public class 玩家hp : MonoBehaviour
             gameObject.GetComponent<MFPC.Player>().enabled = false;
             gameObject.GetComponent<CharacterController>().enabled = false;
 
-            // 血条 is destroyed here yet still written below; Unity's destroyed-object null check
-            // affects the next frames.
+            // 血条 is destroyed here, so it is written below only while it is still there.
             Destroy(血条);
 
             ui[0].SetActive(false);
             // ui[0] and ui[1] must exist; death swaps from the first panel to the second.
             ui[1].SetActive(true);
         }
-        血条.value = hp;
+        if (血条 != null)
+            血条.value = hp;
     }
 
     public void 重开()

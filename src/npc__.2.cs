@@ -72,13 +72,13 @@ public class npc移动 : MonoBehaviour
         {
             temp = true;
 
-            m_Animator.SetBool("走路", false);
+            m_Animator.SetBool("走路", true);
             transform.Rotate(0, 180f, 0, Space.Self);
         }
         else
         {
             temp = false;
-            m_Animator.SetBool("走路", true);
+            m_Animator.SetBool("走路", false);
 
             key++;
             // Keeps key cycling 1, 2, 3, 4, 1.

@@ -31,8 +31,9 @@ public class npc溺死 : MonoBehaviour
     {
         if(other.gameObject.tag=="海底")
         {
-            // Each physics step inside a 海底 trigger schedules its own decrement after 时间 seconds.
-            Invoke("氧气减一",时间);
+            // One decrement is scheduled at a time: one every 时间 seconds inside a 海底 trigger.
+            if (!IsInvoking("氧气减一"))
+                Invoke("氧气减一",时间);
         }
     }
 

@@ -27,13 +27,19 @@ namespace UnityEngine.UI
         public string text { get; set; }
     }
 
-    // The value stays between minValue and maxValue, as the real control keeps it.
+    // The value stays between minValue and maxValue, as the real control keeps it; once the
+    // control is destroyed, setting it throws.
     public class Slider : MonoBehaviour
     {
         float v;
         public float minValue { get; set; }
         public float maxValue { get; set; } = 1;
-        public float value { get => v; set => v = Mathf.Clamp(value, minValue, maxValue); }
+        public float value
+        {
+            get => v;
+            set => v = destroyed ? throw new MissingReferenceException("The object of type 'Slider' has been destroyed but you are still trying to access it.")
+                : Mathf.Clamp(value, minValue, maxValue);
+        }
     }
 }
 

@@ -26,6 +26,16 @@ public class Jobs
     static Collider Touch(GameObject g) => g.AddComponent<BoxCollider>();
     static FieldInfo Field(object o, string name) => o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
 
+    // What the scripts throw during run: the loop logs it and goes on, as Unity's console does.
+    static string Errors(System.Action run)
+    {
+        var (error, log) = (Console.Error, new StringWriter());
+        Console.SetError(log);
+        run();
+        Console.SetError(error);
+        return log.ToString();
+    }
+
     static GameObject Prefab(string name)
     {
         var g = Make(name);
@@ -299,15 +309,16 @@ public class Jobs
 
         drown.氧气.value = 500;
         var water = Touch(Make("水", "海底"));
-        for (int i = 0; i < 120; i++) { player.gameObject.SendMessage("OnTriggerStay", water); Frames(1); }
+        for (int i = 0; i < 300; i++) { player.gameObject.SendMessage("OnTriggerStay", water); Frames(1); }
         Assert.True(drown.玩家滤镜.enabled);
-        Assert.InRange(drown.氧气.value, 400, 450);
+        Assert.InRange(drown.氧气.value, 495, 497);
         player.gameObject.SendMessage("OnTriggerExit", water);
+        var low = drown.氧气.value;
         Frames(60);
         Assert.False(drown.玩家滤镜.enabled);
-        var low = drown.氧气.value;
-        Frames(120);
-        Assert.True(drown.氧气.value > low + 100);
+        Assert.InRange(drown.氧气.value, low - 1, low + 1);
+        Frames(240);
+        Assert.InRange(drown.氧气.value, low + 3, low + 5);
     }
 
     [Fact]
@@ -533,7 +544,10 @@ public class Jobs
         var camera = Make("相机");
         camera.AddComponent<控制>();
         Input.held.Add(KeyCode.Mouse0);
-        Frames(30);
+        var sides = new HashSet<int>();
+        for (int i = 0; i < 240; i++) { Frames(1); sides.Add(System.Math.Sign(camera.transform.forward.x)); }
+        Assert.Contains(1, sides);
+        Assert.Contains(-1, sides);
         Assert.InRange(camera.transform.forward.y, 0.08f, 0.0872f);
         Input.held.Clear();
         Frames(120);
@@ -586,6 +600,7 @@ public class Jobs
         var trousers = Wear("裤子");
         Assert.Null(trousers.transform.parent);
         Assert.NotNull(trousers.GetComponent<Rigidbody>());
+        Assert.Empty(Errors(() => trousers.SendMessage("OnCollisionStay", new Collision { gameObject = Make("地面") })));
     }
 
     [Fact]
@@ -635,6 +650,7 @@ public class Jobs
         Assert.Null(g.GetComponent<Animator>());
         Assert.False(player.ui[0].activeSelf);
         Assert.True(player.ui[1].activeSelf);
+        Assert.Empty(Errors(() => Frames(2)));
 
         player.重开();
         Assert.Null(GameObject.Find("玩家"));
@@ -697,7 +713,7 @@ public class Jobs
     public void NpcWandersAndEveryTwoSecondsTurnsOrStops()
     {
         var npc = Make("npc");
-        npc.AddComponent<Animator>();
+        var animator = npc.AddComponent<Animator>();
         var walk = npc.AddComponent<npc移动>();
         Frames(60);
         Assert.InRange(npc.transform.position.z, 0.8f, 1f);
@@ -709,6 +725,7 @@ public class Jobs
             var z = npc.transform.forward.z;
             Frames(120);
             Assert.Equal(walk.temp ? -z : z, npc.transform.forward.z, 3);
+            Assert.Equal(walk.temp, animator.GetBool("走路"));
             seen.Add(walk.temp);
         }
         Assert.Equal(2, seen.Count);
@@ -734,5 +751,9 @@ public class Jobs
         npc.SendMessage("OnTriggerStay", water);
         Frames(35);
         Assert.Equal(0, ragdoll.hp);
+
+        drown.氧气 = 100;
+        for (int i = 0; i < 60; i++) { npc.SendMessage("OnTriggerStay", water); Frames(1); }
+        Assert.Equal(98f, drown.氧气);
     }
 }
