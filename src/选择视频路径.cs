@@ -13,7 +13,7 @@ public class 选择视频路径 : MonoBehaviour
     public void Click()
     {
         // The callback receives the chosen path, or null if the pick is cancelled.
-        NativeGallery.GetVideoFromGallery(new NativeGallery.MediaPickCallback(CallBack), "选择视频", "video/*");
+        NativeGallery.GetVideoFromGallery(CallBack, "选择视频", "video/*");
     }
 
     public void CallBack(string path)
