@@ -2,14 +2,14 @@ using UnityEngine;
 
 public class 开镜 : MonoBehaviour
 {
-    private bool 开关2=false;
+    private bool 已开镜=false;
    
     public void 开关()
     {
         
-            if (开关2 == false)
+            if (已开镜 == false)
             {
-                开关2 = true;
+                已开镜 = true;
                 gameObject.GetComponent<Animator>().SetBool("开关", true);
                 // The Animator is enabled only on opening; closing sets the flag but leaves it
                 // enabled.
@@ -19,7 +19,7 @@ public class 开镜 : MonoBehaviour
             else
             {
                 gameObject.GetComponent<Animator>().SetBool("开关", false);
-                开关2 = false;
+                已开镜 = false;
 
             }
         

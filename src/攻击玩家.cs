@@ -8,7 +8,7 @@ using UnityEngine;
 public class 攻击玩家 : MonoBehaviour
 {
     bool 走;
-    GameObject go;
+    GameObject 玩家;
     public float 速度;
     public float 视野;
     void Start()
@@ -25,8 +25,8 @@ public class 攻击玩家 : MonoBehaviour
             
             // The player is looked up again every frame, so this throws if no object is tagged
             // "Player".
-            go = GameObject.FindGameObjectWithTag("Player");
-            Vector3 targetDir = go.transform.position - transform.position;
+            玩家 = GameObject.FindGameObjectWithTag("Player");
+            Vector3 targetDir = 玩家.transform.position - transform.position;
             float lookDistance = targetDir.sqrMagnitude;
             gameObject.GetComponent<Animator>().SetBool("走路", true);
             gameObject.GetComponent<Animator>().SetInteger("状态", 1);

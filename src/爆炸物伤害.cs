@@ -9,10 +9,10 @@ public class 爆炸物伤害 : MonoBehaviour
     {
         // Calling this again every frame still leaves the object only 0.1 s to live from the first
         // call.
-        Destroy(gameObject,f);
+        Destroy(gameObject,存在时间);
     }
 
-    float f=0.1f;
+    float 存在时间=0.1f;
     private void OnTriggerStay(Collider other)
     {
         if(other.gameObject.tag == "瓶子")

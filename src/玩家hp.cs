@@ -7,7 +7,7 @@ using UnityEngine.UI;
 public class 玩家hp : MonoBehaviour
 {
     public GameObject f;
-    private GameObject F;
+    private GameObject 复活点;
     public GameObject[] ui;
     // Start is called before the first frame update
     public GameObject[]需要显示的物体;
@@ -18,7 +18,7 @@ public class 玩家hp : MonoBehaviour
     void Start()
     {
         // The object named "GameObject1" must carry 复活, which 重开 uses.
-        F = GameObject.Find("GameObject1");
+        复活点 = GameObject.Find("GameObject1");
         for (int i = 0; i < 布娃娃.Length; i++)
         {
             布娃娃[i].isKinematic = true;
@@ -65,7 +65,7 @@ public class 玩家hp : MonoBehaviour
         // anything.
         Invoke("fe",1);
         Destroy(f);
-        F.GetComponent<复活>().e();
+        复活点.GetComponent<复活>().e();
 
         
     }

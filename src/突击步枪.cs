@@ -1,15 +1,15 @@
 using UnityEngine;
 
 /// <summary>
-/// While k is true, fires once every 射速 + 1 frames; t and f are the press and release handlers.
+/// While 开火中 is true, fires once every 射速 + 1 frames; t and f are the press and release handlers.
 /// </summary>
 public class 突击步枪 : MonoBehaviour
 {
     public GameObject 物体;
 
     // Start is called before the first frame update
-    private int j;
-    bool k;
+    private int 等待帧数;
+    bool 开火中;
     public int 射速;
     public bool 无限子弹;
     void Start()
@@ -24,32 +24,32 @@ public class 突击步枪 : MonoBehaviour
         
         if (无限子弹)
         {
-            if (k)
+            if (开火中)
             {
-                // j counts down one per frame, so 射速 = 5 fires every 6th frame; a negative 射速
+                // 等待帧数 counts down one per frame, so 射速 = 5 fires every 6th frame; a negative 射速
                 // never reaches 0 again and the gun stops firing.
-                if (j == 0)
+                if (等待帧数 == 0)
                 {
                     Instantiate(物体, GameObject.FindWithTag("发射口").transform.position, GameObject.FindWithTag("发射口").transform.rotation);
 
-                    j = 射速;
+                    等待帧数 = 射速;
                 }
 
                 else
                 {
-                    j -= 1;
+                    等待帧数 -= 1;
                 }
             }
         }
         else
         {
-            if (k)
+            if (开火中)
             {
-                if (j == 0)
+                if (等待帧数 == 0)
                 {
                     Instantiate(物体, GameObject.FindWithTag("发射口").transform.position, GameObject.FindWithTag("发射口").transform.rotation);
 
-                    j = 射速;
+                    等待帧数 = 射速;
                     // Only the limited-ammo mode plays the firing animation.
                     gameObject.GetComponent<Animator>().enabled = true;
                     gameObject.GetComponent<Animator>().Play(0);
@@ -57,7 +57,7 @@ public class 突击步枪 : MonoBehaviour
 
                 else
                 {
-                    j -= 1;
+                    等待帧数 -= 1;
                 }
             }
         }
@@ -67,12 +67,12 @@ public class 突击步枪 : MonoBehaviour
     }
     public void t()
     {
-        k = true;
+        开火中 = true;
     }
 
     public void f()
     {
-        k = false;
+        开火中 = false;
     }
     
 }
