@@ -52,7 +52,7 @@ public class npc移动 : MonoBehaviour
             }
         }
     }
-    System.Collections.IEnumerator Wait()
+    IEnumerator Wait()
     {
         while (true)
         {
